@@ -7,9 +7,6 @@ using System.IO;
 
 namespace QPS
 {
-    public enum TurnType
-    { ttNormal, ttOnline }
-
     public partial class frmQPS : Form
     {
         private Party    CurrentParty = new Party();

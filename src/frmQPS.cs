@@ -203,6 +203,7 @@ namespace QPS
                                     {
                                         //Extracts weapon skills
                                         isWSHeader = true;
+                                        tempInt = 0;
                                         line = sr.ReadLine();
                                         
                                         do
@@ -354,6 +355,7 @@ namespace QPS
                                     {
                                         //Extracts weapon skills
                                         isWSHeader = true;
+                                        tempInt = 0;
                                         line = sr.ReadLine();
                                         
                                         do

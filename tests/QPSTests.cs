@@ -13,6 +13,7 @@ namespace QPS.Tests
     public class QPSTests : IDisposable
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        static readonly string[] Fields = { "txtGame", "txtParty", "txtPartyNo", "txtTurn", "txtAlliance", "txtAllianceNo" };
         const string Alliance = "<center><table><tr><td align=center><table title=\"OUR ALLIANCE - Night Watch (17)\" BORDER=0>";
 
         readonly frmQPS form = new frmQPS();
@@ -115,7 +116,7 @@ namespace QPS.Tests
         void AssertWolves()
         {
             Assert.Equal(new[] { "42", "Iron Wolves", "1234", "15", "Night Watch", "17" },
-                new[] { "txtGame", "txtParty", "txtPartyNo", "txtTurn", "txtAlliance", "txtAllianceNo" }.Select(t => Get<TextBox>(t).Text));
+                Fields.Select(t => Get<TextBox>(t).Text));
             Assert.Equal(new[] { "Group Totals", "Aldric", "Bryn", "Corwin the Long", "Group Average" }, Column(0));
             Assert.Equal(new[] { "85", "55", "20", "10", "28.3" }, Column(2));
             Assert.Equal(new[] { "20", "10", "7", "3", "6.7" }, Column(6));
@@ -249,7 +250,7 @@ namespace QPS.Tests
             Import(NormalFile());
             Clipboard.SetText("old");
             Call("clearToolStripMenuItem_Click", null, EventArgs.Empty);
-            Assert.All(new[] { "txtGame", "txtParty", "txtPartyNo", "txtTurn", "txtAlliance", "txtAllianceNo" }, t => Assert.Equal("", Get<TextBox>(t).Text));
+            Assert.All(Fields, t => Assert.Equal("", Get<TextBox>(t).Text));
             Assert.Empty(List.Items);
             Assert.False(Clipboard.ContainsText());
         }
@@ -258,7 +259,7 @@ namespace QPS.Tests
         [InlineData("HF", 55, 560)]
         [InlineData("HP", 95, 1200)]
         [InlineData("HM", 55, 550)]
-        [InlineData("HT", 0, 0)]
+        [InlineData("HT", 55, 550)]
         [InlineData("HX", 55, 0)]
         public void ScoreAddsSkillPointsByTypeToTheRest(string type, int sk, int skillPoints)
         {

@@ -52,12 +52,12 @@ namespace QPS
             {
                 line = sr.ReadLine();
 
-                if (line.Length > 0)
+                if (line != null && line.Length > 0)
                 {
                     // A first line opening with "<!" marks the file as a normal turn file. Any
-                    // other first line, including an empty one, makes it an online turn file. This
-                    // choice decides which layout branch below reads the members, weapon skills
-                    // and alliance.
+                    // other first line, including an empty one or none, makes it an online turn
+                    // file. This choice decides which layout branch below reads the members, weapon
+                    // skills and alliance.
                     if (line.Substring(0, 2) == "<!")
                         fileType = TurnType.ttNormal;
                     else
@@ -211,7 +211,7 @@ namespace QPS
                                             // Only rows whose first two trimmed characters parse
                                             // as a number are counted. That number is the member
                                             // number and selects the weaponSkills slot.
-                                            if (Int32.TryParse(line.Trim().Substring(0,2), out index))
+                                            if (Int32.TryParse(line.Trim().PadRight(2).Substring(0,2), out index))
                                             {
                                                 // From column 10 on, each run of digits is summed
                                                 // into tempInt. A run is added only when a non-digit
@@ -242,12 +242,14 @@ namespace QPS
                                                 weaponSkills[index - 1] = weaponSkills[index - 1] + tempInt;
                                             }
                                             tempInt = 0;
+                                            strVariables = "";
                                             line = sr.ReadLine();
-                                            if (line.Length < 1)
+                                            if (line.Trim().Length < 8)
                                             {
-                                                // An empty line is replaced by a placeholder with at
-                                                // least 8 characters, so the Substring(0, 8) checks
-                                                // cannot throw and the loop goes on to the next row.
+                                                // A blank or short line is replaced by a placeholder
+                                                // with at least 8 characters, so the Substring(0, 8)
+                                                // checks cannot throw and the loop goes on to the
+                                                // next row.
                                                 line = "*                   *";
                                             }
                                             line.Trim().Substring(0, 8);
@@ -360,7 +362,7 @@ namespace QPS
                                         
                                         do
                                         {
-                                            if (Int32.TryParse(line.Trim().Substring(0, 2), out index))
+                                            if (Int32.TryParse(line.Trim().PadRight(2).Substring(0, 2), out index))
                                             {
                                                 for (int x = 10; x < line.Length; x++)
                                                 {
@@ -384,8 +386,9 @@ namespace QPS
                                                 weaponSkills[index - 1] = weaponSkills[index - 1] + tempInt;
                                             }
                                             tempInt = 0;
+                                            strVariables = "";
                                             line = sr.ReadLine();
-                                            if (line.Length < 1)
+                                            if (line.Trim().Length < 8)
                                             {
                                                 line = "*                   *";
                                             }

@@ -98,8 +98,9 @@ namespace QPS.Tests
             "Total",
         };
 
-        // Member 1 has two rows; the alliance line comes first, so its column must not leak in.
-        static readonly string[] Skills = { " 1        5  3  ", " 2        7 ", "10        1  2 ", " 1        2  " };
+        // Member 1 has two rows; the alliance line comes first, so its column must not leak in. Blank
+        // rows don't end the table, and Bryn's last run, not counted, must not run into the next row.
+        static readonly string[] Skills = { "", " 1        5  3  ", "   ", " 2        7 9", "10        1  2 ", " 1        2  " };
 
         static IEnumerable<string> NormalFile()
         {

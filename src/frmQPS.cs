@@ -252,7 +252,6 @@ namespace QPS
                                                 // next row.
                                                 line = "*                   *";
                                             }
-                                            line.Trim().Substring(0, 8);
                                         } while (line.Trim().Substring(0, 8) != "<center>" && line.Trim().Substring(0, 8) != "--------");
                                         foreach (Char chr in CurrentParty.Chars)
                                         {
@@ -392,7 +391,6 @@ namespace QPS
                                             {
                                                 line = "*                   *";
                                             }
-                                            line.Trim().Substring(0, 8);
                                         } while (line.Trim().Substring(0, 8) != "<center>");
                                         foreach (Char chr in CurrentParty.Chars)
                                         {

@@ -36,7 +36,7 @@ namespace QPS
         {
             string line;
             string name;
-            string strVariables = "";
+            string strDigits = "";
             string strAlliance = "";
             bool isHeader = false;
             bool isCharHeader = false;
@@ -224,16 +224,16 @@ namespace QPS
 
                                                     if (number >= 48 && number <= 57)
                                                     {
-                                                        strVariables += ch.ToString();
+                                                        strDigits += ch.ToString();
                                                     }
                                                     else
                                                     {
-                                                        if (Int32.TryParse(strVariables, out number))
+                                                        if (Int32.TryParse(strDigits, out number))
                                                         {
                                                             tempInt += number;
                                                         }
                                                         number = 0;
-                                                        strVariables = "";
+                                                        strDigits = "";
                                                     }                                            
                                                 }
                                                 // Member numbers map to slots 0..14, so only numbers
@@ -242,7 +242,7 @@ namespace QPS
                                                 weaponSkills[index - 1] = weaponSkills[index - 1] + tempInt;
                                             }
                                             tempInt = 0;
-                                            strVariables = "";
+                                            strDigits = "";
                                             line = sr.ReadLine();
                                             if (line.Trim().Length < 8)
                                             {
@@ -281,16 +281,16 @@ namespace QPS
 
                                             if (number >= 48 && number <= 57)
                                             {
-                                                strVariables += ch.ToString();
+                                                strDigits += ch.ToString();
                                             }
                                             else
                                             {
-                                                if (Int32.TryParse(strVariables, out number))
+                                                if (Int32.TryParse(strDigits, out number))
                                                 {
                                                     CurrentParty.AllianceNo = number;
                                                 }
                                                 number = 0;
-                                                strVariables = "";
+                                                strDigits = "";
                                             }
                                         }
                                     }
@@ -370,22 +370,22 @@ namespace QPS
 
                                                     if (number >= 48 && number <= 57)
                                                     {
-                                                        strVariables += ch.ToString();
+                                                        strDigits += ch.ToString();
                                                     }
                                                     else
                                                     {
-                                                        if (Int32.TryParse(strVariables, out number))
+                                                        if (Int32.TryParse(strDigits, out number))
                                                         {
                                                             tempInt += number;
                                                         }
                                                         number = 0;
-                                                        strVariables = "";
+                                                        strDigits = "";
                                                     }
                                                 }
                                                 weaponSkills[index - 1] = weaponSkills[index - 1] + tempInt;
                                             }
                                             tempInt = 0;
-                                            strVariables = "";
+                                            strDigits = "";
                                             line = sr.ReadLine();
                                             if (line.Trim().Length < 8)
                                             {
@@ -412,16 +412,16 @@ namespace QPS
 
                                             if (number >= 48 && number <= 57)
                                             {
-                                                strVariables += ch.ToString();
+                                                strDigits += ch.ToString();
                                             }
                                             else
                                             {
-                                                if (Int32.TryParse(strVariables, out number))
+                                                if (Int32.TryParse(strDigits, out number))
                                                 {
                                                     CurrentParty.AllianceNo = number;
                                                 }
                                                 number = 0;
-                                                strVariables = "";
+                                                strDigits = "";
                                             }
                                         }
                                     }

@@ -219,10 +219,9 @@ namespace QPS
                                                 // 10 adds 3 + 12 + 4 = 19.
                                                 for(int x=10; x<line.Length; x++)
                                                 {
-                                                    ch = Convert.ToChar(line.Substring(x, 1));
-                                                    number = Convert.ToInt32(ch);
+                                                    ch = line[x];
 
-                                                    if (number >= 48 && number <= 57)
+                                                    if (ch >= '0' && ch <= '9')
                                                     {
                                                         strDigits += ch.ToString();
                                                     }
@@ -276,10 +275,9 @@ namespace QPS
                                         // overwritten, and a run at the very end is not stored.
                                         for (int x = 0; x < strAlliance.Length; x++)
                                         {
-                                            ch = Convert.ToChar(strAlliance.Substring(x, 1));
-                                            number = Convert.ToInt32(ch);
+                                            ch = strAlliance[x];
 
-                                            if (number >= 48 && number <= 57)
+                                            if (ch >= '0' && ch <= '9')
                                             {
                                                 strDigits += ch.ToString();
                                             }
@@ -365,10 +363,9 @@ namespace QPS
                                             {
                                                 for (int x = 10; x < line.Length; x++)
                                                 {
-                                                    ch = Convert.ToChar(line.Substring(x, 1));
-                                                    number = Convert.ToInt32(ch);
+                                                    ch = line[x];
 
-                                                    if (number >= 48 && number <= 57)
+                                                    if (ch >= '0' && ch <= '9')
                                                     {
                                                         strDigits += ch.ToString();
                                                     }
@@ -407,10 +404,9 @@ namespace QPS
 
                                         for (int x = 0; x < strAlliance.Length; x++)
                                         {
-                                            ch = Convert.ToChar(strAlliance.Substring(x, 1));
-                                            number = Convert.ToInt32(ch);
+                                            ch = strAlliance[x];
 
-                                            if (number >= 48 && number <= 57)
+                                            if (ch >= '0' && ch <= '9')
                                             {
                                                 strDigits += ch.ToString();
                                             }
